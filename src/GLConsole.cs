@@ -1,0 +1,7 @@
+using System;
+
+public static class GLConsole {
+	public static void Log(string message) {
+		Console.Error.WriteLine(message);
+	}
+}
