@@ -43,6 +43,8 @@ public class AMN_WWWTextureLoader: MonoBehaviour {
 			this.OnLoad (null);
 		}
 
+		Destroy(this.gameObject);
+
 	}
 
 

@@ -35,8 +35,8 @@ namespace UnityEngine {
 
 	public class Object {
 		public static void Destroy(Object obj) {
-			Component component = (Component)obj;
-			component.gameObject.components.Remove(component);
+			(obj as GameObject)?.components.Clear();
+			(obj as Component)?.gameObject.components.Remove((Component)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target) {}
