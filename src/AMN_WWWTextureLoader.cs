@@ -24,12 +24,12 @@ public class AMN_WWWTextureLoader: MonoBehaviour {
 
 		this._url = url;
 
-		this.StartCoroutine (this.LoadCoroutin ());
+		this.StartCoroutine (this.LoadCoroutine ());
 
 	}
 
 
-	IEnumerator LoadCoroutin(){
+	IEnumerator LoadCoroutine(){
 
 		var w = new WWW (this._url);
 
