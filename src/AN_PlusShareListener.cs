@@ -6,16 +6,15 @@ public class AN_PlusShareListener : MonoBehaviour {
 	/// <summary>
 	/// Empty default drops a result arriving before any callback is attached.
 	/// </summary>
-	private AN_PlusShareListener.PlusShareCallback builderCallback = delegate(AN_PlusShareResult result) {
+	private PlusShareCallback builderCallback = delegate(AN_PlusShareResult result) {
 	};
 
-	public void AttachBuilderCallback(AN_PlusShareListener.PlusShareCallback callback) {
+	public void AttachBuilderCallback(PlusShareCallback callback) {
 		this.builderCallback = callback;
 	}
 
 	private void OnPlusShareCallback(string res) {
 		// bool.Parse throws unless the text is "true" or "false", case ignored.
-		AN_PlusShareResult obj = new AN_PlusShareResult(bool.Parse(res));
-		this.builderCallback(obj);
+		this.builderCallback(new AN_PlusShareResult(bool.Parse(res)));
 	}
 }
