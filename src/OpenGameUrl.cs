@@ -15,8 +15,7 @@ public class OpenGameUrl : MonoBehaviour {
 	/// </summary>
 	public Game_Url _current_url = Game_Url.OldGirl;
 	void OpenGooglePlay(){
-		string url = string.Empty;
-		url = "https://play.google.com/store/search?c=apps&q=" + _current_url;
+		string url = "https://play.google.com/store/search?c=apps&q=" + _current_url;
 		Application.OpenURL(url);
 
 	}
